@@ -1,7 +1,3 @@
-using Microsoft.AspNet.Identity;
-using Microsoft.AspNet.Identity.EntityFramework;
-using Microsoft.AspNet.Identity.Owin;
-using Microsoft.Owin.Security;
 using PayRollLORRALOR.Models;
 using PayRollLORRALOR.Models.ViewModel;
 using System;

@@ -1,0 +1,1 @@
+CREATE TABLE tblRoles (pkRoleId INTEGER PRIMARY KEY, RoleName);

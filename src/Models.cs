@@ -1,0 +1,27 @@
+using System.ComponentModel.DataAnnotations;
+using System.Data.Entity;
+
+namespace PayRollLORRALOR.Models
+{
+    public class LORRALORAttendaceShowEntities : DbContext
+    {
+        public DbSet<tblRole> tblRoles { get; set; }
+    }
+
+    public class tblRole
+    {
+        [Key]
+        public int pkRoleId { get; set; }
+        public string RoleName { get; set; }
+    }
+}
+
+namespace PayRollLORRALOR.Models.ViewModel
+{
+    public class PermissionViewModel
+    {
+        public int fkRoleId { get; set; }
+        public string PageName { get; set; }
+        public bool IsAllowed { get; set; }
+    }
+}
