@@ -18,5 +18,11 @@ t 'pkRoleId" value="0' c $R
 t 'Added successfully.*Clerk' c -d pkRoleId=0 -d RoleName=Clerk $R
 t 'value="Clerk' c $R/1
 t 'Updated successfully.*Manager' c -d pkRoleId=1 -d RoleName=Manager $R/1
+a=(c -H Content-Type:application/json $u/Admin/updateUserPermisson -d)
+j='[{"fkRoleId":1,"PageName":"Admin","IsAllowed":'
+t '"status":true' "${a[@]}" "${j}true}]"
+"${a[@]}" "${j}false}]" >/dev/null
+t '^1|0' sqlite3 payroll.db 'SELECT count(*), IsAllowed FROM tblPermissions'
+t 'false,"errorMsg":"[^"]' c -X POST $u/Admin/updateUserPermisson
 echo "$p passed, $f failed"
 [ $f = 0 ]
