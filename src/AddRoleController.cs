@@ -18,8 +18,7 @@ namespace PayRollLORRALOR.Controllers
         {
             ViewBag.Success = TempData["Success"];
             ViewBag.Error = TempData["Error"];
-            List<tblRole> roles = new List<tblRole>();
-            roles = db.tblRoles.ToList();           
+            List<tblRole> roles = db.tblRoles.ToList();
             return View(roles);
         }
         public  ActionResult  AddRole(int? id) {
@@ -28,13 +27,12 @@ namespace PayRollLORRALOR.Controllers
                 
             }
             ViewBag.RoleId = id;
-            tblRole role = new tblRole();
             if (id != null)
             {
                 if (id != 0 || id==null) {
                   
 
-                    role = db.tblRoles.Where(i => i.pkRoleId == id).FirstOrDefault();
+                    tblRole role = db.tblRoles.Where(i => i.pkRoleId == id).FirstOrDefault();
                     return View(role);
 
 
