@@ -29,7 +29,7 @@ namespace PayRollLORRALOR.Controllers
             ViewBag.RoleId = id;
             if (id != null)
             {
-                if (id != 0 || id==null) {
+                if (id != 0) {
                   
 
                     tblRole role = db.tblRoles.Where(i => i.pkRoleId == id).FirstOrDefault();
